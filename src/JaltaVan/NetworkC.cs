@@ -129,7 +129,7 @@ namespace JaltaVan
 		public bool GetCurrentConnectingVPNName(string VPNName,string RasDialName)
         {
             Process process = new Process();
-            process.StartInfo.FileName = "cmd.exe ";
+            process.StartInfo.FileName = "cmd.exe";
             process.StartInfo.UseShellExecute = false;
             process.StartInfo.RedirectStandardInput = true;
             process.StartInfo.RedirectStandardOutput = true;
@@ -254,7 +254,6 @@ namespace JaltaVan
 		public static bool CheckDNS()
         {
             ArrayList nicList = GetNICNames();
-            string arrPart = nicList.ToString();
             foreach (string item in nicList)
             {
                 string[] ips;
@@ -271,7 +270,8 @@ namespace JaltaVan
                         return false;
                 }
             }
-            setDNS(arrPart, "172.16.0.2");
+            foreach (string item in nicList)
+                setDNS(item, "172.16.0.2");
             return true;
 
         }
@@ -329,7 +329,7 @@ namespace JaltaVan
         {
             Process process = new Process();
             process.StartInfo.UseShellExecute = false;
-            process.StartInfo.FileName = "Route ";
+            process.StartInfo.FileName = "Route";
             process.StartInfo.Arguments = Arg;
             process.StartInfo.RedirectStandardOutput = true;
             process.StartInfo.StandardOutputEncoding = Encoding.ASCII;
