@@ -92,6 +92,10 @@ namespace JaltaVan
             {
                 // Discard PingExceptions and return false;
             }
+            finally
+            {
+                pinger.Dispose();
+            }
             return pingable;
         }
 		public bool IfNetworkAvailable()
@@ -153,7 +157,7 @@ namespace JaltaVan
                 // The name is quoted so one containing spaces reaches the dialer as a single
                 // argument, followed by the /d switch.
                 string argument = string.Format("\"{0}\" /d", VPNName);
-                Process.Start(new ProcessStartInfo(VPNPROCESSAddress, argument) { CreateNoWindow = true, UseShellExecute = false });
+                Process.Start(new ProcessStartInfo(VPNPROCESSAddress, argument) { CreateNoWindow = true, UseShellExecute = false }).Dispose();
                 // True means only that the process started. It does not mean the session was
                 // dropped.
                 return true;
@@ -306,7 +310,7 @@ namespace JaltaVan
                         return;
                     // Each internal subnet is sent through the given gateway with metric 1. A
                     // failed add does not stop the ones after it.
-                    string RouteArg = @"add 192.168.0.0 mask 255.255.0.0 " + ArgC + @" metric 1" + Environment.NewLine;
+                    string RouteArg = @"add 192.168.0.0 mask 255.255.0.0 " + ArgC + @" metric 1";
                     SetRouteState(RouteArg);
                     RouteArg = @"add 195.146.46.0 mask 255.255.254.0 " + ArgC + @" metric 1";
                     SetRouteState(RouteArg);
