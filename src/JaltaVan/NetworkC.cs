@@ -301,26 +301,25 @@ namespace JaltaVan
         }
         public void AddRoute(string GatewayIP)
         {
-                    string ArgC = GatewayIP;
                     // Unlike DeleteRoute, an empty gateway adds nothing.
-                    if (!string.IsNullOrEmpty(ArgC))
+                    if (!string.IsNullOrEmpty(GatewayIP))
                     {
                     IPAddress gatewayAddress;
-                    if (!IPAddress.TryParse(ArgC, out gatewayAddress))
+                    if (!IPAddress.TryParse(GatewayIP, out gatewayAddress))
                         return;
                     // Each internal subnet is sent through the given gateway with metric 1. A
                     // failed add does not stop the ones after it.
-                    string RouteArg = @"add 192.168.0.0 mask 255.255.0.0 " + ArgC + @" metric 1";
+                    string RouteArg = @"add 192.168.0.0 mask 255.255.0.0 " + GatewayIP + @" metric 1";
                     SetRouteState(RouteArg);
-                    RouteArg = @"add 195.146.46.0 mask 255.255.254.0 " + ArgC + @" metric 1";
+                    RouteArg = @"add 195.146.46.0 mask 255.255.254.0 " + GatewayIP + @" metric 1";
                     SetRouteState(RouteArg);
-                    RouteArg = @"add 176.123.64.0 mask 255.255.192.0 " + ArgC + @" metric 1";
+                    RouteArg = @"add 176.123.64.0 mask 255.255.192.0 " + GatewayIP + @" metric 1";
                     SetRouteState(RouteArg);
-                    RouteArg = @"add 10.175.26.0 mask 255.255.255.0 " + ArgC + @" metric 1";
+                    RouteArg = @"add 10.175.26.0 mask 255.255.255.0 " + GatewayIP + @" metric 1";
                     SetRouteState(RouteArg);
-                    RouteArg = @"add 10.170.247.0 mask 255.255.255.248 " + ArgC + @" metric 1";
+                    RouteArg = @"add 10.170.247.0 mask 255.255.255.248 " + GatewayIP + @" metric 1";
                     SetRouteState(RouteArg);
-                    RouteArg = @"add 172.16.0.0 mask 255.240.0.0 " + ArgC + @" metric 1";
+                    RouteArg = @"add 172.16.0.0 mask 255.240.0.0 " + GatewayIP + @" metric 1";
                     SetRouteState(RouteArg);
                     }
             
